@@ -341,7 +341,7 @@ namespace VideoImageGrabber
             this.pictBox.Location = new System.Drawing.Point(9, 65);
             this.pictBox.Name = "pictBox";
             this.pictBox.Size = new System.Drawing.Size(745, 350);
-            this.pictBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.pictBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Normal;
             this.pictBox.TabIndex = 7;
             this.pictBox.TabStop = false;
             this.pictBox.DragDrop += new System.Windows.Forms.DragEventHandler(this.pictBox_DragDrop);

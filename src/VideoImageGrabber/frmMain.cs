@@ -26,9 +26,9 @@ namespace VideoImageGrabber
 
         private void LoadSettings()
         {
-            // The trailing backslash lets GrabImage append file names directly. CreateDirectory
+            // The trailing separator lets GrabImage append file names directly. CreateDirectory
             // does nothing if the folder already exists.
-            TmpFolder = System.Environment.GetEnvironmentVariable("TEMP")+"\\VideoImageGrabber\\";
+            TmpFolder = Path.Combine(System.Environment.GetEnvironmentVariable("TEMP"), "VideoImageGrabber") + Path.DirectorySeparatorChar;
             System.IO.Directory.CreateDirectory(TmpFolder);
         }
 
@@ -96,7 +96,7 @@ namespace VideoImageGrabber
                     med.Title = Path.GetFileNameWithoutExtension(strShortOrFile);
                     // A .jpg with the video's title in the same folder is taken as its existing
                     // cover.
-                    Str = Path.GetDirectoryName(med.FullName) + "\\" + med.Title + ".jpg";
+                    Str = Path.Combine(Path.GetDirectoryName(med.FullName), med.Title + ".jpg");
                     if (File.Exists(Str))
                         med.ImageFileName = Str;
 
@@ -289,10 +289,10 @@ namespace VideoImageGrabber
             string tmpImageFilename;
             string output ="";
             bool isOk = false;
-            imageFilename = Path.GetDirectoryName(med.FullName) + " \\" + med.Title + ".jpg";
+            imageFilename = Path.Combine(Path.GetDirectoryName(med.FullName), med.Title + ".jpg");
             // Flattens the target path into one file name directly inside TmpFolder. For example
             // "D:\x" becomes "D-~x", so each video gets its own temp image.
-            tmpImageFilename = TmpFolder + imageFilename.Replace("\\", "~").Replace(":", "-");
+            tmpImageFilename = TmpFolder + imageFilename.Replace(Path.DirectorySeparatorChar.ToString(), "~").Replace(":", "-");
                         
             // Cached images win unless overwrite is set: the saved cover first, then the temp
             // image, and only then a new grab.
@@ -551,10 +551,10 @@ namespace VideoImageGrabber
             // Save manually the image to disk to be saved later
             Media m = FindMediaByName(lvMedias.FocusedItem.Text);
             string imageFilename;
-            imageFilename = Path.GetDirectoryName(m.FullName) + " \\" + m.Title + ".jpg";
+            imageFilename = Path.Combine(Path.GetDirectoryName(m.FullName), m.Title + ".jpg");
             // Uses the same naming as GrabImage, so the pasted or dropped picture replaces any
             // grabbed temp image and SaveImageFromBox picks it up.
-            m.TmpImageFileName = TmpFolder + imageFilename.Replace("\\", "~").Replace(":", "-");
+            m.TmpImageFileName = TmpFolder + imageFilename.Replace(Path.DirectorySeparatorChar.ToString(), "~").Replace(":", "-");
             if (File.Exists(m.TmpImageFileName))
                 File.Delete(m.TmpImageFileName);
             try
@@ -598,7 +598,7 @@ namespace VideoImageGrabber
             Media m = FindMediaByName(lv.Text);
             // first test if a old image exists
             // save to the new image path
-            imageFilename = Path.GetDirectoryName(m.FullName) + " \\" + m.Title + ".jpg";
+            imageFilename = Path.Combine(Path.GetDirectoryName(m.FullName), m.Title + ".jpg");
             try
             {
                 // now, Move (and overwrite if nessecary) the temp file to the image file
@@ -656,7 +656,7 @@ namespace VideoImageGrabber
             foreach (Media m in _ListMedias)
             {
                 // does the image already exist
-                imageFilename = Path.GetDirectoryName(m.FullName) + " \\" + m.Title + ".jpg";
+                imageFilename = Path.Combine(Path.GetDirectoryName(m.FullName), m.Title + ".jpg");
                 // Only media with no non-empty cover beside the video and a non-empty temp image
                 // are moved. Existing covers are kept.
                 if ((!FichierValide(imageFilename)) && (FichierValide(m.TmpImageFileName)))
@@ -845,7 +845,7 @@ namespace VideoImageGrabber
                 // The query is the last folder name plus the title. For example
                 // "D:\Films\Alien\Alien 1979.avi" gives "Alien Alien 1979", sent as
                 // "Alien+Alien+1979".
-                string edit = Path.GetDirectoryName(m.FullName).Substring(Path.GetDirectoryName(m.FullName).LastIndexOf("\\") + 1) + " " + m.Title;
+                string edit = Path.GetDirectoryName(m.FullName).Substring(Path.GetDirectoryName(m.FullName).LastIndexOf(Path.DirectorySeparatorChar) + 1) + " " + m.Title;
                 string url = "http://www.google.com/images?hl=en&gbv=2&biw=1304&bih=822&tbs=isch%3A1%2Cisz%3Al&sa=1&aq=f&aqi=g10&aql=&oq=&gs_rfai=&q=" + edit.Replace(" ", "+");
                 Process.Start(url);
             }
