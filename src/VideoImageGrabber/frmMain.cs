@@ -301,7 +301,11 @@ namespace VideoImageGrabber
                 // the final file exist
                 med.ImageFileName = imageFilename;
                 // A Bitmap built from a file keeps that file locked until the bitmap is disposed.
-                ret = new Bitmap(imageFilename);
+                try
+                {
+                    ret = new Bitmap(imageFilename);
+                }
+                catch { }
             }
             else if ((FichierValide(tmpImageFilename)) & (!overwrite))
             {
@@ -377,22 +381,27 @@ namespace VideoImageGrabber
                             {
                                 // we can save the image
                                 img.Save(tmpImageFilename, System.Drawing.Imaging.ImageFormat.Jpeg);
+                                med.TmpImageFileName = tmpImageFilename;
+                                med.ImageFileName = "";
+
+                                MemoryStream ms = new MemoryStream();
+                                img.Save(ms, ImageFormat.Jpeg);
+                                // A bitmap read from a stream needs the stream while it lives, so
+                                // a copy is returned and the stream can go.
+                                using (Bitmap fromStream = new Bitmap(ms))
+                                    ret = new Bitmap(fromStream);
+                                ms.Dispose();
                             }
                             else
                                txtError.Text += " no thumbnail";
-                            med.TmpImageFileName = tmpImageFilename;
-                            med.ImageFileName = "";
-
-                            MemoryStream ms = new MemoryStream();
-                            img.Save(ms, ImageFormat.Jpeg);
-                            ret = new Bitmap(ms);
-                            ms.Dispose();
                         }
                         catch (Exception e)
                         {
                             txtError.Text += " " + e.Message;
                             ret = null;
                         }
+                        if (img != null)
+                            img.Dispose();
                         tc.Dispose();
                     }
                     txtError.Text += "\r\n";
@@ -583,7 +592,7 @@ namespace VideoImageGrabber
             }
             catch (Exception e)
             {
-                // Drag-and-drop swallows this exception. lblDrag_Click does not catch it.
+                // Drag-and-drop shows this message. lblDrag_Click does not catch it.
                 throw new System.InvalidOperationException("Problem with image format (" + e.Message + ")");
             }
             
@@ -608,6 +617,7 @@ namespace VideoImageGrabber
                     // to be disposed before the file can be moved.
                     if (pictBox.Image != null)
                         pictBox.Image.Dispose();
+                    pictBox.Image = null;
                     // let's ty anywayà to delete the image
                     if (File.Exists(imageFilename)) File.Delete(imageFilename);
                     File.Move(m.TmpImageFileName, imageFilename);
@@ -653,6 +663,7 @@ namespace VideoImageGrabber
             lvMedias.FocusedItem = null;
             if (pictBox.Image != null)
                 pictBox.Image.Dispose();
+            pictBox.Image = null;
             foreach (Media m in _ListMedias)
             {
                 // does the image already exist
@@ -701,13 +712,15 @@ namespace VideoImageGrabber
 
         private void pictBox_DragDrop(object sender, DragEventArgs e)
         {
+            if (lvMedias.FocusedItem == null)
+                return;
             try
             {
                 if (e.Data.GetDataPresent(DataFormats.FileDrop))
                 {
                     String[] strList = (System.String[])e.Data.GetData(DataFormats.FileDrop);
                     // Only the first dropped file is used, and Image.FromFile keeps it locked
-                    // while it is shown. Any error is ignored by the empty catch.
+                    // while it is shown. A file that is no image is ignored by the last catch.
                     Image img = System.Drawing.Image.FromFile(strList[0]);
                     if (pictBox.Image != null)
                         pictBox.Image.Dispose();
@@ -715,6 +728,10 @@ namespace VideoImageGrabber
                     SaveImageToTmp();
 
                 }
+            }
+            catch (InvalidOperationException ex)
+            {
+                MessageBox.Show(ex.Message, "Press OK to continue");
             }
             catch (Exception)
             {
@@ -734,6 +751,8 @@ namespace VideoImageGrabber
 
         private void lblDrag_Click(object sender, EventArgs e)
         {
+            if (lvMedias.FocusedItem == null)
+                return;
             if (Clipboard.GetDataObject().GetDataPresent("Bitmap"))
             {
                 object clipdata = Clipboard.GetDataObject().GetData("Bitmap");
@@ -797,7 +816,8 @@ namespace VideoImageGrabber
                     }
                     catch
                     {
-                        // we don't do anything
+                        // an unreadable file shows no image
+                        pictBox.Image = null;
                     }
 
                 }
@@ -846,7 +866,7 @@ namespace VideoImageGrabber
                 // "D:\Films\Alien\Alien 1979.avi" gives "Alien Alien 1979", sent as
                 // "Alien+Alien+1979".
                 string edit = Path.GetDirectoryName(m.FullName).Substring(Path.GetDirectoryName(m.FullName).LastIndexOf(Path.DirectorySeparatorChar) + 1) + " " + m.Title;
-                string url = "http://www.google.com/images?hl=en&gbv=2&biw=1304&bih=822&tbs=isch%3A1%2Cisz%3Al&sa=1&aq=f&aqi=g10&aql=&oq=&gs_rfai=&q=" + edit.Replace(" ", "+");
+                string url = "http://www.google.com/images?hl=en&gbv=2&biw=1304&bih=822&tbs=isch%3A1%2Cisz%3Al&sa=1&aq=f&aqi=g10&aql=&oq=&gs_rfai=&q=" + System.Net.WebUtility.UrlEncode(edit);
                 Process.Start(url);
             }
         }

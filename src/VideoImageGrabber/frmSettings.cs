@@ -111,17 +111,6 @@ namespace VideoImageGrabber
                 {
                     txtSpecificFolder.Text = txtSpecificFolder.Text.Substring(0, txtSpecificFolder.Text.Length - 1);
                 }
-                // Settings are written before the existence checks, so they are stored even when
-                // closing is then cancelled.
-                Registry.SetValue(regKeyName, "ScanFolder", txtSpecificFolder.Text);
-                // SetValue stores a bool as the string "True" or "False", so LoadParam compares
-                // the read text with "True" instead of casting.
-                Registry.SetValue(regKeyName, "IsScanFolder", rbFolder.Checked);
-                Registry.SetValue(regKeyName, "ProcessPath", txtProcess.Text);
-                Registry.SetValue(regKeyName, "ProcessParam", txtArg.Text);
-                Registry.SetValue(regKeyName, "IsProcess", cbProcessing.Checked);
-                Registry.SetValue(regKeyName, "LibraryCheck", cbFolderLibrary.SelectedIndex);
-
                 if ((rbFolder.Checked & !System.IO.Directory.Exists(txtSpecificFolder.Text)))
                 {
                     MessageBox.Show("You must specify a valid folder, the specified folder does not exists",
@@ -134,6 +123,18 @@ namespace VideoImageGrabber
                         "Press OK to procede");
                     e.Cancel = true;
                 }
+                // Settings are written only after the existence checks pass, so a refused close
+                // stores nothing.
+                if (e.Cancel)
+                    return;
+                Registry.SetValue(regKeyName, "ScanFolder", txtSpecificFolder.Text);
+                // SetValue stores a bool as the string "True" or "False", so LoadParam compares
+                // the read text with "True" instead of casting.
+                Registry.SetValue(regKeyName, "IsScanFolder", rbFolder.Checked);
+                Registry.SetValue(regKeyName, "ProcessPath", txtProcess.Text);
+                Registry.SetValue(regKeyName, "ProcessParam", txtArg.Text);
+                Registry.SetValue(regKeyName, "IsProcess", cbProcessing.Checked);
+                Registry.SetValue(regKeyName, "LibraryCheck", cbFolderLibrary.SelectedIndex);
             }
         }
 

@@ -45,6 +45,21 @@ namespace VideoImageGrabber.Tests
         }
 
         [Fact]
+        public void ACommandThatWritesMuchToItsOutputStillGrabs()
+        {
+            string root = Ui.NewFolder();
+            string clip = Ui.Media(Path.Combine(root, "videos", "clip.mp4"), 8);
+            string noisy = Path.Combine(root, "noisy.sh");
+            File.WriteAllText(noisy, "timeout 10 head -c 1000000 /dev/zero || exit 1\nexec " + Ffmpeg + " \"$@\"\n");
+            using (frmMain form = Ui.Main(Path.Combine(root, "videos"), "/bin/sh"))
+            {
+                frmSettings settings = Ui.Get<frmSettings>(form, "frmSet");
+                settings.ProcessParam = "\"" + noisy + "\" " + settings.ProcessParam;
+                Assert.Equal("Found", Ui.Status(Ui.Refresh(form), clip));
+            }
+        }
+
+        [Fact]
         public void GrabAndSaveSelectedSavesACoverForEachSelectedItem()
         {
             string root = Ui.NewFolder();
@@ -72,7 +87,10 @@ namespace VideoImageGrabber.Tests
             {
                 Ui.Refresh(form);
                 File.WriteAllText(secondCover, "kept");
+                Ui.Select(form, first);
                 Ui.Answering(() => Ui.Get<Button>(form, "btnSerialize").PerformClick());
+                // The picture shown before is released, and the Image tab still paints.
+                Assert.Empty(Ui.PaintErrors(() => Ui.Get<TabControl>(form, "tcMedias").SelectedIndex = 1));
             }
             Assert.True(File.Exists(Path.Combine(root, "first.jpg")));
             Assert.False(File.Exists(Ui.TmpImage(first)));

@@ -34,6 +34,7 @@ namespace VideoImageGrabber.Tests
             Ui.Media(Path.Combine(root, "photos", "beta.mp3"), 1, false);
             Library(libraries, "Videos", "{5fa96407-7e77-483c-ac93-691d05850de8}", Path.Combine(root, "films"), Path.Combine(root, "more"));
             Library(libraries, "Pictures", "{b3690e58-e961-423b-b687-386ebfd83239}", Path.Combine(root, "photos"));
+            File.WriteAllText(Path.Combine(libraries, "General.library-ms"), "<libraryDescription><simpleLocation><url>" + root + "</url></simpleLocation></libraryDescription>");
 
             using (frmMain form = Ui.Main(null))
             {
@@ -92,10 +93,14 @@ namespace VideoImageGrabber.Tests
         {
             string root = Ui.NewFolder();
             string song = Ui.Media(Path.Combine(root, "song.mp3"), 1, false);
+            string other = Ui.Media(Path.Combine(root, "other.mp3"), 1, false);
+            File.WriteAllText(Path.Combine(root, "other.jpg"), "not a picture");
             using (frmMain form = Ui.Main(root))
             {
-                Assert.Equal("No Image", Ui.Status(Ui.Refresh(form), song));
+                ListView list = Ui.Refresh(form);
+                Assert.Equal("No Image", Ui.Status(list, song));
                 Assert.Contains("no video stream", Ui.Get<TextBox>(form, "txtError").Text);
+                Assert.Equal("No Image", Ui.Status(list, other));
             }
         }
 

@@ -57,6 +57,23 @@ namespace VideoImageGrabber.Tests
             return captions;
         }
 
+        /// <summary>
+        /// Runs act and lets the windows paint. Returns the errors that reached the message loop.
+        /// </summary>
+        public static List<Exception> PaintErrors(Action act)
+        {
+            List<Exception> errors = new List<Exception>();
+            System.Threading.ThreadExceptionEventHandler handler = (s, e) => errors.Add(e.Exception);
+            Application.ThreadException += handler;
+            try
+            {
+                act();
+                Application.DoEvents();
+            }
+            finally { Application.ThreadException -= handler; }
+            return errors;
+        }
+
         public static bool Ok(Form dialog)
         {
             dialog.DialogResult = DialogResult.OK;

@@ -200,6 +200,9 @@ namespace DrateDex.Code
             try
             {
                 Process proc = System.Diagnostics.Process.Start(psi);
+                // Standard output is read and dropped in the background, so a program that writes
+                // much to it cannot block before it closes its error stream.
+                proc.BeginOutputReadLine();
                 srr = proc.StandardError;
                 // This blocks until the program closes its error stream, which normally happens
                 // when it exits.

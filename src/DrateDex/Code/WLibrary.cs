@@ -105,6 +105,9 @@ namespace DrateDex.Code {
                         No = 14;
                         XmlNodeList elemList = doc.GetElementsByTagName("templateInfo");
                         No = 15;
+                        // A library with no folder type, such as a new general library, matches none.
+                        if (elemList.Count == 0)
+                            continue;
                         string guid = elemList[0].InnerText;
                         No = 16;
                         // This is null if the key is missing, or empty if the value is missing;
