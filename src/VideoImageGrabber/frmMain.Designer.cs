@@ -33,15 +33,15 @@ namespace VideoImageGrabber
             this.btnBuildLibrary = new System.Windows.Forms.Button();
             this.Status = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
-            this.btnSerialize = new System.Windows.Forms.Button();
+            this.btnSaveAllImage = new System.Windows.Forms.Button();
             this.tcMedias = new System.Windows.Forms.TabControl();
             this.tbSel = new System.Windows.Forms.TabPage();
             this.lvMedias = new System.Windows.Forms.ListView();
             this.chMedias = new System.Windows.Forms.ColumnHeader();
             this.chStatus = new System.Windows.Forms.ColumnHeader();
             this.cntxtMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.exploreThisFolderContextMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.startThisVideoContextMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.googleThisVideoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.imgList = new System.Windows.Forms.ImageList(this.components);
             this.tbImage = new System.Windows.Forms.TabPage();
@@ -54,11 +54,11 @@ namespace VideoImageGrabber
             this.lblSecond = new System.Windows.Forms.Label();
             this.nudSeconds = new System.Windows.Forms.NumericUpDown();
             this.pictBox = new System.Windows.Forms.PictureBox();
-            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.tbLog = new System.Windows.Forms.TabPage();
             this.txtError = new System.Windows.Forms.TextBox();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.preferencesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.quitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.editToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pasteImageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -80,7 +80,7 @@ namespace VideoImageGrabber
             this.tbImage.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudSeconds)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictBox)).BeginInit();
-            this.tabPage1.SuspendLayout();
+            this.tbLog.SuspendLayout();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -111,16 +111,16 @@ namespace VideoImageGrabber
             this.toolStripStatusLabel1.Size = new System.Drawing.Size(0, 17);
             this.toolStripStatusLabel1.TextAlign = System.Drawing.ContentAlignment.TopLeft;
             // 
-            // btnSerialize
+            // btnSaveAllImage
             // 
-            this.btnSerialize.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnSerialize.Location = new System.Drawing.Point(622, 508);
-            this.btnSerialize.Name = "btnSerialize";
-            this.btnSerialize.Size = new System.Drawing.Size(160, 31);
-            this.btnSerialize.TabIndex = 5;
-            this.btnSerialize.Text = "Save all images ";
-            this.btnSerialize.UseVisualStyleBackColor = true;
-            this.btnSerialize.Click += new System.EventHandler(this.btnSaveAllImage_Click);
+            this.btnSaveAllImage.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSaveAllImage.Location = new System.Drawing.Point(622, 508);
+            this.btnSaveAllImage.Name = "btnSaveAllImage";
+            this.btnSaveAllImage.Size = new System.Drawing.Size(160, 31);
+            this.btnSaveAllImage.TabIndex = 5;
+            this.btnSaveAllImage.Text = "Save all images ";
+            this.btnSaveAllImage.UseVisualStyleBackColor = true;
+            this.btnSaveAllImage.Click += new System.EventHandler(this.btnSaveAllImage_Click);
             // 
             // tcMedias
             // 
@@ -130,7 +130,7 @@ namespace VideoImageGrabber
             | System.Windows.Forms.AnchorStyles.Right)));
             this.tcMedias.Controls.Add(this.tbSel);
             this.tcMedias.Controls.Add(this.tbImage);
-            this.tcMedias.Controls.Add(this.tabPage1);
+            this.tcMedias.Controls.Add(this.tbLog);
             this.tcMedias.Location = new System.Drawing.Point(12, 55);
             this.tcMedias.Name = "tcMedias";
             this.tcMedias.SelectedIndex = 0;
@@ -186,25 +186,25 @@ namespace VideoImageGrabber
             // cntxtMenu
             // 
             this.cntxtMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem2,
-            this.toolStripMenuItem3,
+            this.exploreThisFolderContextMenuItem,
+            this.startThisVideoContextMenuItem,
             this.googleThisVideoToolStripMenuItem});
             this.cntxtMenu.Name = "tart";
             this.cntxtMenu.Size = new System.Drawing.Size(169, 70);
             // 
-            // toolStripMenuItem2
+            // exploreThisFolderContextMenuItem
             // 
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(168, 22);
-            this.toolStripMenuItem2.Text = "Explore this folder";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.exploreThisFolderContextMenuItem.Name = "exploreThisFolderContextMenuItem";
+            this.exploreThisFolderContextMenuItem.Size = new System.Drawing.Size(168, 22);
+            this.exploreThisFolderContextMenuItem.Text = "Explore this folder";
+            this.exploreThisFolderContextMenuItem.Click += new System.EventHandler(this.exploreThisFolderContextMenuItem_Click);
             // 
-            // toolStripMenuItem3
+            // startThisVideoContextMenuItem
             // 
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Size = new System.Drawing.Size(168, 22);
-            this.toolStripMenuItem3.Text = "Start this video";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.toolStripMenuItem3_Click);
+            this.startThisVideoContextMenuItem.Name = "startThisVideoContextMenuItem";
+            this.startThisVideoContextMenuItem.Size = new System.Drawing.Size(168, 22);
+            this.startThisVideoContextMenuItem.Text = "Start this video";
+            this.startThisVideoContextMenuItem.Click += new System.EventHandler(this.startThisVideoContextMenuItem_Click);
             // 
             // googleThisVideoToolStripMenuItem
             // 
@@ -347,16 +347,16 @@ namespace VideoImageGrabber
             this.pictBox.DragDrop += new System.Windows.Forms.DragEventHandler(this.pictBox_DragDrop);
             this.pictBox.DragOver += new System.Windows.Forms.DragEventHandler(this.pictBox_DragOver);
             // 
-            // tabPage1
+            // tbLog
             // 
-            this.tabPage1.Controls.Add(this.txtError);
-            this.tabPage1.Location = new System.Drawing.Point(4, 22);
-            this.tabPage1.Name = "tabPage1";
-            this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(772, 421);
-            this.tabPage1.TabIndex = 2;
-            this.tabPage1.Text = "Log";
-            this.tabPage1.UseVisualStyleBackColor = true;
+            this.tbLog.Controls.Add(this.txtError);
+            this.tbLog.Location = new System.Drawing.Point(4, 22);
+            this.tbLog.Name = "tbLog";
+            this.tbLog.Padding = new System.Windows.Forms.Padding(3);
+            this.tbLog.Size = new System.Drawing.Size(772, 421);
+            this.tbLog.TabIndex = 2;
+            this.tbLog.Text = "Log";
+            this.tbLog.UseVisualStyleBackColor = true;
             // 
             // txtError
             // 
@@ -387,18 +387,18 @@ namespace VideoImageGrabber
             // fileToolStripMenuItem
             // 
             this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1,
+            this.preferencesToolStripMenuItem,
             this.quitToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Size = new System.Drawing.Size(37, 20);
             this.fileToolStripMenuItem.Text = "File";
             // 
-            // toolStripMenuItem1
+            // preferencesToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(135, 22);
-            this.toolStripMenuItem1.Text = "Preferences";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.preferencesToolStripMenuItem.Name = "preferencesToolStripMenuItem";
+            this.preferencesToolStripMenuItem.Size = new System.Drawing.Size(135, 22);
+            this.preferencesToolStripMenuItem.Text = "Preferences";
+            this.preferencesToolStripMenuItem.Click += new System.EventHandler(this.preferencesToolStripMenuItem_Click);
             // 
             // quitToolStripMenuItem
             // 
@@ -532,7 +532,7 @@ namespace VideoImageGrabber
             this.Controls.Add(this.btnAbort);
             this.Controls.Add(this.lblTitle);
             this.Controls.Add(this.tcMedias);
-            this.Controls.Add(this.btnSerialize);
+            this.Controls.Add(this.btnSaveAllImage);
             this.Controls.Add(this.Status);
             this.Controls.Add(this.menuStrip1);
             this.Controls.Add(this.btnBuildLibrary);
@@ -550,8 +550,8 @@ namespace VideoImageGrabber
             this.tbImage.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudSeconds)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictBox)).EndInit();
-            this.tabPage1.ResumeLayout(false);
-            this.tabPage1.PerformLayout();
+            this.tbLog.ResumeLayout(false);
+            this.tbLog.PerformLayout();
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.ResumeLayout(false);
@@ -563,7 +563,7 @@ namespace VideoImageGrabber
 
         private System.Windows.Forms.Button btnBuildLibrary;
         private System.Windows.Forms.StatusStrip Status;
-        private System.Windows.Forms.Button btnSerialize;
+        private System.Windows.Forms.Button btnSaveAllImage;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
         private System.Windows.Forms.TabControl tcMedias;
         private System.Windows.Forms.TabPage tbSel;
@@ -595,12 +595,12 @@ namespace VideoImageGrabber
         private System.Windows.Forms.ToolStripMenuItem aboutBoxToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem searchOnGoogleImagesToolStripMenuItem;
         private System.Windows.Forms.Button btnGrabSave;
-        private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.TabPage tbLog;
         private System.Windows.Forms.TextBox txtError;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem preferencesToolStripMenuItem;
         private System.Windows.Forms.ContextMenuStrip cntxtMenu;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
+        private System.Windows.Forms.ToolStripMenuItem exploreThisFolderContextMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem startThisVideoContextMenuItem;
         private System.Windows.Forms.ToolStripMenuItem googleThisVideoToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exploreThisFolderToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem startSelectedVideoToolStripMenuItem;

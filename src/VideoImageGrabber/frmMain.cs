@@ -912,12 +912,12 @@ namespace VideoImageGrabber
             }
         }
 
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void exploreThisFolderContextMenuItem_Click(object sender, EventArgs e)
         {
             exploreThisFolderToolStripMenuItem_Click_1(sender, e);
         }
 
-        private void toolStripMenuItem3_Click(object sender, EventArgs e)
+        private void startThisVideoContextMenuItem_Click(object sender, EventArgs e)
         {
             startSelectedVideoToolStripMenuItem_Click_1(sender, e);
         }
@@ -929,7 +929,7 @@ namespace VideoImageGrabber
             fm.Dispose();
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void preferencesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             frmSet.ShowDialog();
         }

@@ -88,7 +88,7 @@ namespace VideoImageGrabber.Tests
                 Ui.Refresh(form);
                 File.WriteAllText(secondCover, "kept");
                 Ui.Select(form, first);
-                Ui.Answering(() => Ui.Get<Button>(form, "btnSerialize").PerformClick());
+                Ui.Answering(() => Ui.Get<Button>(form, "btnSaveAllImage").PerformClick());
                 // The picture shown before is released, and the Image tab still paints.
                 Assert.Empty(Ui.PaintErrors(() => Ui.Get<TabControl>(form, "tcMedias").SelectedIndex = 1));
             }

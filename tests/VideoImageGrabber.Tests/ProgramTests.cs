@@ -43,7 +43,7 @@ namespace VideoImageGrabber.Tests
             string folder = Ui.NewFolder();
             using (frmMain form = Ui.Main(null))
             {
-                Ui.Answering(() => Ui.Get<ToolStripMenuItem>(form, "toolStripMenuItem1").PerformClick(), dialog =>
+                Ui.Answering(() => Ui.Get<ToolStripMenuItem>(form, "preferencesToolStripMenuItem").PerformClick(), dialog =>
                 {
                     frmSettings settings = (frmSettings)dialog;
                     settings.IsSpecificFolder = true;
@@ -75,7 +75,7 @@ namespace VideoImageGrabber.Tests
             int oks = 0;
             using (frmMain form = Ui.Main(null))
             {
-                var captions = Ui.Answering(() => Ui.Get<ToolStripMenuItem>(form, "toolStripMenuItem1").PerformClick(), dialog =>
+                var captions = Ui.Answering(() => Ui.Get<ToolStripMenuItem>(form, "preferencesToolStripMenuItem").PerformClick(), dialog =>
                 {
                     frmSettings settings = dialog as frmSettings;
                     if (settings == null)
