@@ -60,7 +60,7 @@ namespace VideoImageGrabber
                 return;
 
 
-            string Str;
+            string imageFilename;
             string strShortOrFile;
 
             // List all files in all sub folders
@@ -96,9 +96,9 @@ namespace VideoImageGrabber
                     med.Title = Path.GetFileNameWithoutExtension(strShortOrFile);
                     // A .jpg with the video's title in the same folder is taken as its existing
                     // cover.
-                    Str = Path.Combine(Path.GetDirectoryName(med.FullName), med.Title + ".jpg");
-                    if (File.Exists(Str))
-                        med.ImageFileName = Str;
+                    imageFilename = Path.Combine(Path.GetDirectoryName(med.FullName), med.Title + ".jpg");
+                    if (File.Exists(imageFilename))
+                        med.ImageFileName = imageFilename;
 
                     _ListMedias.Add(med);
                 }

@@ -72,23 +72,23 @@ namespace DrateDex.Code
 
             // Picks the largest unit whose whole part is at least 1. Anything under 1 KB still
             // shows in KB, so 512 bytes gives "0.5 KB" and 1,610,612,736 bytes gives "1.5 GB".
-            decimal ixxx = n / 1024 / 1024 / 1024;
+            decimal size = n / 1024 / 1024 / 1024;
             string UnitSize = "GB";
 
-            if (Math.Truncate(ixxx) == 0)
+            if (Math.Truncate(size) == 0)
             {//display in Megabytes
-                ixxx = n / 1024 / 1024;
+                size = n / 1024 / 1024;
                 UnitSize = "MB";
             }
 
-            if (Math.Truncate(ixxx) == 0)
+            if (Math.Truncate(size) == 0)
             {//display in Kilobytes
-                ixxx = n / 1024;
+                size = n / 1024;
                 UnitSize = "KB";
             }
 
             //keep at most 2 decimal places 
-            return String.Format("{0:0.0#}", ixxx) + " " + UnitSize;
+            return String.Format("{0:0.0#}", size) + " " + UnitSize;
 
         }
         /// <summary>

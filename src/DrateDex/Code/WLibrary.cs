@@ -86,7 +86,7 @@ namespace DrateDex.Code {
             XmlDocument doc = new XmlDocument();
             // With no resolver, external DTDs and entities are never fetched while loading.
             doc.XmlResolver = null;
-            string filenametMp = "";
+            string fileName = "";
             try {
                 No = 1;
                 var dir = new System.IO.DirectoryInfo(ShellLibrary.LibrariesKnownFolder.Path);                
@@ -96,12 +96,12 @@ namespace DrateDex.Code {
 
                 foreach (System.IO.FileInfo file in fileNames) {
                     No = 4;
-                    filenametMp = file.FullName;
+                    fileName = file.FullName;
                     // Every file whose full path contains "-ms" is parsed. Any exception ends the
                     // whole scan.
-                    if (filenametMp.Contains("-ms")) { // Use this to just select specific files                                      
+                    if (fileName.Contains("-ms")) { // Use this to just select specific files                                      
                         No = 13;
-                        doc.Load(filenametMp);
+                        doc.Load(fileName);
                         No = 14;
                         XmlNodeList elemList = doc.GetElementsByTagName("templateInfo");
                         No = 15;
@@ -120,15 +120,15 @@ namespace DrateDex.Code {
                             No = 19;
                             for (int ix = 0; ix < pathList.Count; ix++) {
                                 No = 20;
-                                XmlNode test2 = pathList[ix];
+                                XmlNode location = pathList[ix];
                                 No = 21;
                                 // The first child element of each location supplies the folder
                                 // text.
-                                XmlNode test3 = test2.ChildNodes[0];
+                                XmlNode url = location.ChildNodes[0];
                                 No = 22;
-                                string testStr = test3.InnerText;
+                                string folder = url.InnerText;
                                 No = 23;
-                                aList.Add(testStr);
+                                aList.Add(folder);
                                 No = 24;
                             }
                         }
