@@ -328,7 +328,7 @@ namespace VideoImageGrabber
                     // build the params for the process
                     string proc = frmSet.ProcessParam.Replace("<1>", med.FullName).Replace("<2>", tmpImageFilename).Replace("<3>", seconds.ToString());
                     txtError.Text = txtError.Text + frmSet.ProcessPath + " " + proc + "\r\n";
-                    if (ProcessMin.RunProcess(frmSet.ProcessPath, proc, ref output))
+                    if (ProcessUtil.RunProcess(frmSet.ProcessPath, proc, ref output))
                     {
                         // ImageFileName is cleared so the media counts as holding only a temp
                         // image ("Found") until it is saved.

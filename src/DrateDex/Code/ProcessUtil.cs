@@ -174,7 +174,7 @@ namespace DrateDex.Code
         }
     }
 
-    class ProcessMin
+    class ProcessUtil
     {
         /// <summary>
         /// Run a specified processs
