@@ -52,7 +52,7 @@ namespace VideoImageGrabber {
         /// folder together.
         /// </summary>
         public static IComparer<Media> sortStrFolder() {
-            return (IComparer<Media>)(new sortStrFolderHelper());
+            return new sortStrFolderHelper();
         }
         public class sortStrFolderHelper : IComparer<Media> {
             public int Compare(Media a, Media b) {

@@ -476,8 +476,7 @@ namespace VideoImageGrabber
                 {
                     // no image
                     Stream st = this.GetType().Assembly.GetManifestResourceStream("VideoImageGrabber.Images.NoImageE.png");
-                    Bitmap bm2 = new Bitmap(st);
-                    pictBox.Image = bm2;
+                    pictBox.Image = new Bitmap(st);
                     st.Close();
                 }
             }
@@ -841,10 +840,9 @@ namespace VideoImageGrabber
 
         private void explorerTemporaryImageToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string temppath = TmpFolder;
             System.Diagnostics.Process p = new System.Diagnostics.Process();
             // Starting a folder path opens it in the shell's file browser.
-            p.StartInfo.FileName = temppath;
+            p.StartInfo.FileName = TmpFolder;
             p.Start();
 
         }
@@ -894,8 +892,7 @@ namespace VideoImageGrabber
             Media m = FindMediaByName(lvMedias.FocusedItem.Text);
             if (m != null)
             {
-                string url = Path.GetDirectoryName(m.FullName);
-                Process.Start(url);
+                Process.Start(Path.GetDirectoryName(m.FullName));
             }
         }
 
@@ -907,8 +904,7 @@ namespace VideoImageGrabber
             Media m = FindMediaByName(lvMedias.FocusedItem.Text);
             if (m != null)
             {
-                string url = m.FullName ;
-                Process.Start(url);
+                Process.Start(m.FullName);
             }
         }
 

@@ -39,7 +39,7 @@ namespace VideoImageGrabber
                     cbFolderLibrary.SelectedIndex = 0;
                 }
                 lerr = 6;
-                rbFolder.Checked = Convert.ToBoolean((string)Registry.GetValue(regKeyName, "IsScanFolder", "False") == "True");
+                rbFolder.Checked = (string)Registry.GetValue(regKeyName, "IsScanFolder", "False") == "True";
                 lerr = 7;
                 // Setting Checked from code does not raise Click, so the enable states that the
                 // radio handlers apply are set here directly.
@@ -49,7 +49,7 @@ namespace VideoImageGrabber
                 lerr = 9;
                 cbFolderLibrary.Enabled = !rbFolder.Checked;
                 lerr = 10;
-                cbProcessing.Checked = Convert.ToBoolean((string)Registry.GetValue(regKeyName, "IsProcess", "False") == "True");
+                cbProcessing.Checked = (string)Registry.GetValue(regKeyName, "IsProcess", "False") == "True";
                 lerr = 11;
                 // CheckedChanged fires only when the value changes, so the enable states are set
                 // here even when it stays unchecked.

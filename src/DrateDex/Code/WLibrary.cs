@@ -47,8 +47,7 @@ namespace DrateDex.Code {
 
             }
             catch(Exception ex) {
-                string AErr=MyTrace.SaveError(ex, "LLError", ShellName,No);
-                return AErr;
+                return MyTrace.SaveError(ex, "LLError", ShellName,No);
             }
             return "";
         }
@@ -137,8 +136,7 @@ namespace DrateDex.Code {
 
             }
             catch (Exception ex) {
-                string AErr = MyTrace.SaveError(ex, "NLError", ShellName, No);
-                return AErr;
+                return MyTrace.SaveError(ex, "NLError", ShellName, No);
             }
             return "";
         }
