@@ -16,7 +16,7 @@ namespace VideoImageGrabber
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
-        private System.Windows.Forms.GroupBox bgFolder;
+        private System.Windows.Forms.GroupBox gbFolder;
         private System.Windows.Forms.Button btnSpecficFolder;
         private System.Windows.Forms.TextBox txtSpecificFolder;
         private System.Windows.Forms.RadioButton rbFolder;
@@ -38,7 +38,7 @@ namespace VideoImageGrabber
         {
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
-            this.bgFolder = new System.Windows.Forms.GroupBox();
+            this.gbFolder = new System.Windows.Forms.GroupBox();
             this.btnSpecficFolder = new System.Windows.Forms.Button();
             this.txtSpecificFolder = new System.Windows.Forms.TextBox();
             this.rbFolder = new System.Windows.Forms.RadioButton();
@@ -52,7 +52,7 @@ namespace VideoImageGrabber
             this.btnProcess = new System.Windows.Forms.Button();
             this.txtProcess = new System.Windows.Forms.TextBox();
             this.cbFolderLibrary = new System.Windows.Forms.ComboBox();
-            this.bgFolder.SuspendLayout();
+            this.gbFolder.SuspendLayout();
             this.gbProcess.SuspendLayout();
             this.SuspendLayout();
             //
@@ -79,19 +79,19 @@ namespace VideoImageGrabber
             this.btnCancel.Text = "Cancel";
             this.btnCancel.UseVisualStyleBackColor = true;
             //
-            //bgFolder
+            //gbFolder
             //
-            this.bgFolder.Controls.Add(this.cbFolderLibrary);
-            this.bgFolder.Controls.Add(this.btnSpecficFolder);
-            this.bgFolder.Controls.Add(this.txtSpecificFolder);
-            this.bgFolder.Controls.Add(this.rbFolder);
-            this.bgFolder.Controls.Add(this.rbUseLibrary);
-            this.bgFolder.Location = new System.Drawing.Point(8, 20);
-            this.bgFolder.Name = "bgFolder";
-            this.bgFolder.Size = new System.Drawing.Size(517, 91);
-            this.bgFolder.TabIndex = 17;
-            this.bgFolder.TabStop = false;
-            this.bgFolder.Text = "Folder to scan";
+            this.gbFolder.Controls.Add(this.cbFolderLibrary);
+            this.gbFolder.Controls.Add(this.btnSpecficFolder);
+            this.gbFolder.Controls.Add(this.txtSpecificFolder);
+            this.gbFolder.Controls.Add(this.rbFolder);
+            this.gbFolder.Controls.Add(this.rbUseLibrary);
+            this.gbFolder.Location = new System.Drawing.Point(8, 20);
+            this.gbFolder.Name = "gbFolder";
+            this.gbFolder.Size = new System.Drawing.Size(517, 91);
+            this.gbFolder.TabIndex = 17;
+            this.gbFolder.TabStop = false;
+            this.gbFolder.Text = "Folder to scan";
             //
             //btnSpecficFolder
             //
@@ -238,7 +238,7 @@ namespace VideoImageGrabber
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(533, 335);
             this.Controls.Add(this.gbProcess);
-            this.Controls.Add(this.bgFolder);
+            this.Controls.Add(this.gbFolder);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOK);
             this.Name = "frmSettings";
@@ -246,8 +246,8 @@ namespace VideoImageGrabber
             this.Text = "Settings";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSettings_FormClosing);
             this.Load += new System.EventHandler(this.frmSettings_Load);
-            this.bgFolder.ResumeLayout(false);
-            this.bgFolder.PerformLayout();
+            this.gbFolder.ResumeLayout(false);
+            this.gbFolder.PerformLayout();
             this.gbProcess.ResumeLayout(false);
             this.gbProcess.PerformLayout();
             this.ResumeLayout(false);
