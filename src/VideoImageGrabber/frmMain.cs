@@ -609,7 +609,7 @@ namespace VideoImageGrabber
             imageFilename = Path.Combine(Path.GetDirectoryName(m.FullName), m.Title + ".jpg");
             try
             {
-                // now, Move (and overwrite if nessecary) the temp file to the image file
+                // now, Move (and overwrite if necessary) the temp file to the image file
                 if ((m.TmpImageFileName != "") & (FichierValide(m.TmpImageFileName)))
                 {
                     // The box's bitmap was loaded from the temp file and keeps it locked. It has
@@ -617,7 +617,7 @@ namespace VideoImageGrabber
                     if (pictBox.Image != null)
                         pictBox.Image.Dispose();
                     pictBox.Image = null;
-                    // let's ty anywayà to delete the image
+                    // let's try anyway to delete the image
                     if (File.Exists(imageFilename)) File.Delete(imageFilename);
                     File.Move(m.TmpImageFileName, imageFilename);
                     m.ImageFileName = imageFilename;
